@@ -874,7 +874,10 @@ namespace BRASAVIK {
         }
 
         private void dataGridView_CurrentCellChanged(object sender, EventArgs e) {
-            EditCell();
+            // As the window closes the grid moves to no cell, and there is nothing to edit.
+            if (dataGridView.CurrentCell != null) {
+                EditCell();
+            }
         }
 
         private void dataGridView_CellEndEdit(object sender, DataGridViewCellEventArgs e) {
