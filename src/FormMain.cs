@@ -242,10 +242,12 @@ namespace BRASAVIK
 
         private void mnuOpen_Click(object sender, EventArgs e)
         {
-            OpenFileDialog dialog = new OpenFileDialog();
-            if (dialog.ShowDialog(this) == DialogResult.OK)
+            using (OpenFileDialog dialog = new OpenFileDialog())
             {
-                OpenFile(dialog.FileName);
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    OpenFile(dialog.FileName);
+                }
             }
         }
 
@@ -264,10 +266,12 @@ namespace BRASAVIK
 
         private void mnuSaveAs_Click(object sender, EventArgs e)
         {
-            SaveFileDialog dialog = new SaveFileDialog();
-            if (dialog.ShowDialog(this) == DialogResult.OK)
+            using (SaveFileDialog dialog = new SaveFileDialog())
             {
-                SaveFile(dialog.FileName);
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    SaveFile(dialog.FileName);
+                }
             }
         }
 
@@ -293,25 +297,33 @@ namespace BRASAVIK
 
         private void mnuModel_Click(object sender, EventArgs e)
         {
-            FormModel form = new FormModel();
-            if (form.ShowDialog(this) == DialogResult.OK)
+            // Dialogs are disposed here: left to the finalizer, Mono lays them out on its thread.
+            using (FormModel form = new FormModel())
             {
-                ApplyModel(form.InitChannel);
+                if (form.ShowDialog(this) == DialogResult.OK)
+                {
+                    ApplyModel(form.InitChannel);
+                }
             }
         }
 
         private void mnuRead_Click(object sender, EventArgs e)
         {
-            FormProgress form = new FormProgress(false);
-            if (form.ShowDialog(this) == DialogResult.OK)
+            using (FormProgress form = new FormProgress(false))
             {
-                ReloadChildren();
+                if (form.ShowDialog(this) == DialogResult.OK)
+                {
+                    ReloadChildren();
+                }
             }
         }
 
         private void mnuWrite_Click(object sender, EventArgs e)
         {
-            new FormProgress(true).ShowDialog(this);
+            using (FormProgress form = new FormProgress(true))
+            {
+                form.ShowDialog(this);
+            }
         }
 
         private void cmbPort_TextChanged(object sender, EventArgs e)
@@ -333,7 +345,10 @@ namespace BRASAVIK
 
         private void mnuAbout_Click(object sender, EventArgs e)
         {
-            new FormAbout().ShowDialog(this);
+            using (FormAbout form = new FormAbout())
+            {
+                form.ShowDialog(this);
+            }
         }
         #endregion
     }
