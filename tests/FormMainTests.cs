@@ -70,6 +70,66 @@ namespace BRASAVIK.Tests
         }
 
         [Fact]
+        public void ChannelGridStoresTypedFrequencyAndRefusesOutOfBand()
+        {
+            Click("mnuChannel");
+            DataGridView grid = Field<DataGridView>(main.formChannel, "dataGridView");
+
+            List<string> boxes = WhileDismissingMessageBoxes(delegate
+            {
+                TypeInto(grid, 1, 0, "146.5");
+                TypeInto(grid, 1, 1, "600");
+            });
+
+            Assert.Equal("146.50000", ShareData.GetFrequency(0x10));
+            Assert.Equal("146.50000", ShareData.GetFrequency(0x14));
+            Assert.Equal("High", ShareData.GetPower(0x10 + 12));
+            Assert.Equal(new[] { "System prompts" }, boxes);
+            Assert.Equal("136.00000", ShareData.GetFrequency(0x20));
+            Assert.Equal("136.00000", GridCell(main.formChannel, 1, 1));
+        }
+
+        [Fact]
+        public void FunctionAndRadioWindowsWriteTheImage()
+        {
+            Click("mnuFunction");
+            Field<ComboBox>(main.formFunction, "cmbSQ").SelectedIndex = 5;
+            Field<ComboBox>(main.formFunction, "cmbTOT").SelectedIndex = 3;
+            Assert.Equal(0x35, ShareData.DataList[0x834]);
+
+            Click("mnuRadio");
+            Field<ComboBox>(main.formKey, "cmbChannel").SelectedIndex = 4;
+            List<string> boxes = WhileDismissingMessageBoxes(delegate
+            {
+                TypeInto(Field<DataGridView>(main.formKey, "dgvRadio"), 3, 1, "101.5");
+                TypeInto(Field<DataGridView>(main.formKey, "dgvRadio"), 1, 0, "120");
+            });
+            Assert.Equal(4, ShareData.DataList[2105]);
+            Assert.Equal(new byte[] { 0x10, 0x15, 0x00, 0x00 }, ShareDataTests.Slice(2128 + 11 * 4, 4));
+            Assert.Equal(new[] { "System prompts" }, boxes);
+            Assert.Equal(new byte[] { 0x10, 0x79, 0x75, 0x00 }, ShareDataTests.Slice(2128, 4));
+        }
+
+        [Fact]
+        public void AboutOpensAsDialog()
+        {
+            List<string> boxes = WhileDismissingMessageBoxes(delegate { Click("mnuAbout"); });
+            Assert.Equal(new[] { "About BRASAVIK" }, boxes);
+        }
+
+        [Fact]
+        public void PortIsKeptInIni()
+        {
+            Field<ToolStripComboBox>(main, "cmbPort").Text = "/dev/ttyUSB0";
+            Assert.Equal("/dev/ttyUSB0", ShareData.CommPort);
+
+            ShareData.CommPort = "";
+            main.Close();
+            main = new FormMain();
+            Assert.Equal("/dev/ttyUSB0", ShareData.CommPort);
+        }
+
+        [Fact]
         public void ClosedChildFreesItsSlot()
         {
             Click("mnuChannel");
@@ -77,7 +137,7 @@ namespace BRASAVIK.Tests
             Click("mnuChannel");
             Assert.Same(first, main.formChannel);
 
-            first.Close();
+            Assert.Empty(WhileDismissingMessageBoxes(delegate { first.Close(); }));
             Assert.Null(main.formChannel);
             Click("mnuChannel");
             Assert.NotNull(main.formChannel);
@@ -144,6 +204,14 @@ namespace BRASAVIK.Tests
         private static T Field<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        private static void TypeInto(DataGridView grid, int column, int row, string text)
+        {
+            grid.CurrentCell = grid[column, row];
+            grid.BeginEdit(false);
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
         }
 
         private static string GridCell(FormChannel form, int column, int row)

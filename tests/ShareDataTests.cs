@@ -128,7 +128,7 @@ namespace BRASAVIK.Tests
             Assert.Equal(136, low);
         }
 
-        private static byte[] Slice(int address, int count)
+        internal static byte[] Slice(int address, int count)
         {
             byte[] bytes = new byte[count];
             Array.Copy(ShareData.DataList, address, bytes, 0, count);
