@@ -599,12 +599,6 @@ namespace BRASAVIK
             {
                 cmbDecode.Text = "";
                 cmbDecode.Enabled = false;
-                // Viewing a channel whose Rx reads as empty or out of range rewrites its whole
-                // 16-byte record to 0xFF in the shared image. The name slot is left alone.
-                for (i = 0; i < 16; i++)
-                {
-                    ShareData.DataList[address + i] = 0xFF;
-                }
             }
 
             strValue = "";
@@ -705,6 +699,13 @@ namespace BRASAVIK
                 cmbOption.Text = "";
                 cmbOption.SelectedIndex = -1;
                 cmbOption.Enabled = false;
+                // Viewing a channel whose Rx reads as empty or out of range rewrites its whole
+                // 16-byte record to 0xFF in the shared image, after the change handlers fired by
+                // the resets above. The name slot is left alone.
+                for (i = 0; i < 16; i++)
+                {
+                    ShareData.DataList[address + i] = 0xFF;
+                }
             }
         }
 

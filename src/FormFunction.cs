@@ -714,10 +714,10 @@ namespace BRASAVIK
          if (Counter >= cmbGainLevel.Items.Count)
             Counter = 5;
          cmbGainLevel.SelectedIndex = Counter;
-         // The whole high nibble is read here, but the delay handler writes only bits 4 and 5
-         // through mask 0xCF. Zero or an out-of-range value selects index 1, shown as "2sec".
+         // The high nibble is the delay index; an out-of-range value selects index 1, shown as
+         // "2sec".
          Counter = (ShareData.DataList[0x836] / 16);
-         if ((Counter == 0) || (Counter >= cmbDelayTime.Items.Count))
+         if (Counter >= cmbDelayTime.Items.Count)
             Counter = 1;
          cmbDelayTime.SelectedIndex = Counter;
          cmbBatterySave.SelectedIndex = (ShareData.DataList[0x831] & 0x01);
@@ -853,16 +853,17 @@ namespace BRASAVIK
       /// </summary>
       private void cmbGainLevel_SelectedIndexChanged(object sender, System.EventArgs e)
       {         
-         ShareData.DataList[0x836] = (byte)(ShareData.DataList[0x836] & 0xF8);
+         ShareData.DataList[0x836] = (byte)(ShareData.DataList[0x836] & 0xF0);
          ShareData.DataList[0x836] = (byte)(ShareData.DataList[0x836] | cmbGainLevel.SelectedIndex );         
       }
 
       /// <summary>
-      /// The delay index is written to bits 4 and 5 (index 3 writes 0x30). Bits 6 and 7 are kept.
+      /// The delay index is written to the high nibble (index 3 writes 0x30), the nibble that
+      /// LoadConfig reads.
       /// </summary>
       private void cmbDelayTime_SelectedIndexChanged(object sender, System.EventArgs e)
       {         
-         ShareData.DataList[0x836] = (byte)(ShareData.DataList[0x836] & 0xCF);
+         ShareData.DataList[0x836] = (byte)(ShareData.DataList[0x836] & 0x0F);
          ShareData.DataList[0x836] = (byte)(ShareData.DataList[0x836] | cmbDelayTime.SelectedIndex  * 16);        
       }
 

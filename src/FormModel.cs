@@ -128,7 +128,7 @@ namespace BRASAVIK
 
         /// <summary>
         /// Yes and No both accept the dialog; only Yes sets InitChannel. Cancel in the prompt
-        /// closes the dialog with DialogResult.None, and nothing is reset.
+        /// leaves the dialog open with DialogResult.None, and nothing is reset.
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e)
         {
@@ -152,7 +152,6 @@ namespace BRASAVIK
             if (Result == DialogResult.Cancel)
             {
                 this.DialogResult = DialogResult.None;
-                this.Close();
                 return;
             }
             

@@ -56,8 +56,8 @@ namespace BRASAVIK
         }
 
         /// <summary>
-        /// Parses the file by hand instead of through the profile API; the content is split on
-        /// spaces, not line breaks, so each token is treated as one entry.
+        /// Parses the file by hand instead of through the profile API; the content is split into
+        /// lines, each treated as one entry.
         /// </summary>
         public string GetINIString(string ApplicationName, string KeyName, string Default, string FileName)
         {
@@ -67,7 +67,7 @@ namespace BRASAVIK
                 StreamReader streamReader = new StreamReader(FileName, Encoding.Default);
                 string s = streamReader.ReadToEnd();
                 streamReader.Close();
-                strArray = s.Split(' ');
+                strArray = s.Split('\r', '\n');
             }
             catch
             {

@@ -377,12 +377,12 @@ namespace BRASAVIK
 
         /// <summary>
         /// Inverse of GetFrequency. "146.25" becomes 14625000, its decimal digits are taken two at
-        /// a time as hex, and bytes 14 62 50 00 are stored. Text that IsNumberic rejects leaves the
-        /// slot unchanged.
+        /// a time as hex, and bytes 14 62 50 00 are stored. Empty text, or text that IsNumberic
+        /// rejects, leaves the slot unchanged.
         /// </summary>
         public static void SetFrequency(UInt16 address, string value)
         {
-            if (ShareData.IsNumberic(value) == false)
+            if (string.IsNullOrEmpty(value) || ShareData.IsNumberic(value) == false)
             {
                 return;
             }

@@ -96,6 +96,10 @@ namespace BRASAVIK.Tests
             Field<ComboBox>(main.formFunction, "cmbSQ").SelectedIndex = 5;
             Field<ComboBox>(main.formFunction, "cmbTOT").SelectedIndex = 3;
             Assert.Equal(0x35, ShareData.DataList[0x834]);
+            Field<ComboBox>(main.formFunction, "cmbDelayTime").SelectedIndex = 0;
+            main.formFunction.Close();
+            Click("mnuFunction");
+            Assert.Equal(0, Field<ComboBox>(main.formFunction, "cmbDelayTime").SelectedIndex);
 
             Click("mnuRadio");
             Field<ComboBox>(main.formKey, "cmbChannel").SelectedIndex = 4;

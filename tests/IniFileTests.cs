@@ -22,6 +22,7 @@ namespace BRASAVIK.Tests
             Assert.Equal("/dev/ttyUSB1", ini.IniReadValue("Setting", "CommPort", "none"));
             Assert.Equal("Chinese", ini.IniReadValue("Setting", "Language", "English"));
             Assert.Equal("English", ini.IniReadValue("Other", "Language", "English"));
+            Assert.Equal("/dev/ttyUSB1", ini.GetINIString("Setting", "CommPort", "none", path));
             File.Delete(path);
         }
     }

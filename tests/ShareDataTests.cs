@@ -63,6 +63,8 @@ namespace BRASAVIK.Tests
 
             ShareData.SetFrequency(0x10, "14x");
             Assert.Equal("146.25000", ShareData.GetFrequency(0x10));
+            ShareData.SetFrequency(0x10, "");
+            Assert.Equal("146.25000", ShareData.GetFrequency(0x10));
 
             for (int i = 0; i < 4; i++) ShareData.DataList[0x10 + i] = 0xFF;
             Assert.Equal("0", ShareData.GetFrequency(0x10));
