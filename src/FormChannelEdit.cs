@@ -105,372 +105,372 @@ namespace BRASAVIK
         /// </summary>
         private void InitCombo(int index)
         {
-            // Only 3..11 map to a combo box. Any higher value leaves With_1 null and fails at
+            // Only 3..11 map to a combo box. Any higher value leaves cmbTemp null and fails at
             // Items.Clear.
             if (index < 3)
                 return;
-            ComboBox With_1 = null;
+            ComboBox cmbTemp = null;
             int i = 0;
             switch (index)
             {
                 case 3:
-                    With_1 = cmbDecode;
+                    cmbTemp = cmbDecode;
                     break;
                 case 4:
-                    With_1 = cmbEncode;
+                    cmbTemp = cmbEncode;
                     break;
                 case 5:
-                    With_1 = cmbTxPower;
+                    cmbTemp = cmbTxPower;
                     break;
                 case 6:
-                    With_1 = cmbSpace;
+                    cmbTemp = cmbSpace;
                     break;
                 case 7:
-                    With_1 = cmbBusyLock;
+                    cmbTemp = cmbBusyLock;
                     break;
                 case 8:
-                    With_1 = cmbScrambleType;
+                    cmbTemp = cmbScrambleType;
                     break;
                 case 9:
-                    With_1 = cmbPTTID;
+                    cmbTemp = cmbPTTID;
                     break;
                 case 10:
-                    With_1 = cmbVOX;
+                    cmbTemp = cmbVOX;
                     break;
                 case 11:
-                    With_1 = cmbOption;
+                    cmbTemp = cmbOption;
                     break;
             }
             // Clearing first means a second call, for example after a language switch, never
             // duplicates entries.
-            With_1.Items.Clear();
+            cmbTemp.Items.Clear();
             switch (index)
             {
                 case 3:
                 case 4:
                     if (ShareData.English)
-                        With_1.Items.Add("None");
+                        cmbTemp.Items.Add("None");
                     else
-                        With_1.Items.Add("无");
-                    With_1.Items.Add("67.0");
-                    With_1.Items.Add("69.3");
-                    With_1.Items.Add("71.9");
-                    With_1.Items.Add("74.4");
-                    With_1.Items.Add("77.0");
-                    With_1.Items.Add("79.7");
-                    With_1.Items.Add("82.5");
-                    With_1.Items.Add("85.4");
-                    With_1.Items.Add("88.5");
-                    With_1.Items.Add("91.5");
-                    With_1.Items.Add("94.8");
-                    With_1.Items.Add("97.4");
-                    With_1.Items.Add("100.0");
-                    With_1.Items.Add("103.5");
-                    With_1.Items.Add("107.2");
-                    With_1.Items.Add("110.9");
-                    With_1.Items.Add("114.8");
-                    With_1.Items.Add("118.8");
-                    With_1.Items.Add("123.0");
-                    With_1.Items.Add("127.3");
-                    With_1.Items.Add("131.8");
-                    With_1.Items.Add("136.5");
-                    With_1.Items.Add("141.3");
-                    With_1.Items.Add("146.2");
-                    With_1.Items.Add("151.4");
-                    With_1.Items.Add("156.7");
-                    With_1.Items.Add("159.8");
-                    With_1.Items.Add("162.2");
-                    With_1.Items.Add("165.5");
-                    With_1.Items.Add("167.9");
-                    With_1.Items.Add("171.3");
-                    With_1.Items.Add("173.8");
-                    With_1.Items.Add("177.3");
-                    With_1.Items.Add("179.9");
-                    With_1.Items.Add("183.5");
-                    With_1.Items.Add("186.2");
-                    With_1.Items.Add("189.9");
-                    With_1.Items.Add("192.8");
-                    With_1.Items.Add("196.6");
-                    With_1.Items.Add("199.5");
-                    With_1.Items.Add("203.5");
-                    With_1.Items.Add("206.5");
-                    With_1.Items.Add("210.7");
-                    With_1.Items.Add("218.1");
-                    With_1.Items.Add("225.7");
-                    With_1.Items.Add("229.1");
-                    With_1.Items.Add("233.6");
-                    With_1.Items.Add("241.8");
-                    With_1.Items.Add("250.3");
-                    With_1.Items.Add("254.1");
-                    With_1.Items.Add("D017N");
-                    With_1.Items.Add("D023N");
-                    With_1.Items.Add("D025N");
-                    With_1.Items.Add("D026N");
-                    With_1.Items.Add("D031N");
-                    With_1.Items.Add("D032N");
-                    With_1.Items.Add("D036N");
-                    With_1.Items.Add("D043N");
-                    With_1.Items.Add("D047N");
-                    With_1.Items.Add("D050N");
-                    With_1.Items.Add("D051N");
-                    With_1.Items.Add("D053N");
-                    With_1.Items.Add("D054N");
-                    With_1.Items.Add("D055N");
-                    With_1.Items.Add("D065N");
-                    With_1.Items.Add("D071N");
-                    With_1.Items.Add("D072N");
-                    With_1.Items.Add("D073N");
-                    With_1.Items.Add("D074N");
-                    With_1.Items.Add("D114N");
-                    With_1.Items.Add("D115N");
-                    With_1.Items.Add("D116N");
-                    With_1.Items.Add("D122N");
-                    With_1.Items.Add("D125N");
-                    With_1.Items.Add("D131N");
-                    With_1.Items.Add("D132N");
-                    With_1.Items.Add("D134N");
-                    With_1.Items.Add("D135N");
-                    With_1.Items.Add("D143N");
-                    With_1.Items.Add("D145N");
-                    With_1.Items.Add("D152N");
-                    With_1.Items.Add("D155N");
-                    With_1.Items.Add("D156N");
-                    With_1.Items.Add("D162N");
-                    With_1.Items.Add("D165N");
-                    With_1.Items.Add("D172N");
-                    With_1.Items.Add("D174N");
-                    With_1.Items.Add("D205N");
-                    With_1.Items.Add("D212N");
-                    With_1.Items.Add("D217N");
-                    With_1.Items.Add("D223N");
-                    With_1.Items.Add("D225N");
-                    With_1.Items.Add("D226N");
-                    With_1.Items.Add("D243N");
-                    With_1.Items.Add("D244N");
-                    With_1.Items.Add("D245N");
-                    With_1.Items.Add("D246N");
-                    With_1.Items.Add("D251N");
-                    With_1.Items.Add("D252N");
-                    With_1.Items.Add("D254N");
-                    With_1.Items.Add("D255N");
-                    With_1.Items.Add("D261N");
-                    With_1.Items.Add("D263N");
-                    With_1.Items.Add("D265N");
-                    With_1.Items.Add("D266N");
-                    With_1.Items.Add("D271N");
-                    With_1.Items.Add("D274N");
-                    With_1.Items.Add("D305N");
-                    With_1.Items.Add("D306N");
-                    With_1.Items.Add("D311N");
-                    With_1.Items.Add("D315N");
-                    With_1.Items.Add("D325N");
-                    With_1.Items.Add("D331N");
-                    With_1.Items.Add("D332N");
-                    With_1.Items.Add("D343N");
-                    With_1.Items.Add("D345N");
-                    With_1.Items.Add("D346N");
-                    With_1.Items.Add("D351N");
-                    With_1.Items.Add("D356N");
-                    With_1.Items.Add("D364N");
-                    With_1.Items.Add("D365N");
-                    With_1.Items.Add("D371N");
-                    With_1.Items.Add("D411N");
-                    With_1.Items.Add("D412N");
-                    With_1.Items.Add("D413N");
-                    With_1.Items.Add("D423N");
-                    With_1.Items.Add("D425N");
-                    With_1.Items.Add("D431N");
-                    With_1.Items.Add("D432N");
-                    With_1.Items.Add("D445N");
-                    With_1.Items.Add("D446N");
-                    With_1.Items.Add("D452N");
-                    With_1.Items.Add("D454N");
-                    With_1.Items.Add("D455N");
-                    With_1.Items.Add("D462N");
-                    With_1.Items.Add("D464N");
-                    With_1.Items.Add("D465N");
-                    With_1.Items.Add("D466N");
-                    With_1.Items.Add("D503N");
-                    With_1.Items.Add("D506N");
-                    With_1.Items.Add("D516N");
-                    With_1.Items.Add("D523N");
-                    With_1.Items.Add("D526N");
-                    With_1.Items.Add("D532N");
-                    With_1.Items.Add("D534N");
-                    With_1.Items.Add("D546N");
-                    With_1.Items.Add("D565N");
-                    With_1.Items.Add("D606N");
-                    With_1.Items.Add("D612N");
-                    With_1.Items.Add("D624N");
-                    With_1.Items.Add("D627N");
-                    With_1.Items.Add("D631N");
-                    With_1.Items.Add("D632N");
-                    With_1.Items.Add("D645N");
-                    With_1.Items.Add("D654N");
-                    With_1.Items.Add("D662N");
-                    With_1.Items.Add("D664N");
-                    With_1.Items.Add("D703N");
-                    With_1.Items.Add("D712N");
-                    With_1.Items.Add("D723N");
-                    With_1.Items.Add("D731N");
-                    With_1.Items.Add("D732N");
-                    With_1.Items.Add("D734N");
-                    With_1.Items.Add("D743N");
-                    With_1.Items.Add("D754N");
-                    With_1.Items.Add("D765N");
-                    With_1.Items.Add("D017I");
-                    With_1.Items.Add("D023I");
-                    With_1.Items.Add("D025I");
-                    With_1.Items.Add("D026I");
-                    With_1.Items.Add("D031I");
-                    With_1.Items.Add("D032I");
-                    With_1.Items.Add("D036I");
-                    With_1.Items.Add("D043I");
-                    With_1.Items.Add("D047I");
-                    With_1.Items.Add("D050I");
-                    With_1.Items.Add("D051I");
-                    With_1.Items.Add("D053I");
-                    With_1.Items.Add("D054I");
-                    With_1.Items.Add("D055I");
-                    With_1.Items.Add("D065I");
-                    With_1.Items.Add("D071I");
-                    With_1.Items.Add("D072I");
-                    With_1.Items.Add("D073I");
-                    With_1.Items.Add("D074I");
-                    With_1.Items.Add("D114I");
-                    With_1.Items.Add("D115I");
-                    With_1.Items.Add("D116I");
-                    With_1.Items.Add("D122I");
-                    With_1.Items.Add("D125I");
-                    With_1.Items.Add("D131I");
-                    With_1.Items.Add("D132I");
-                    With_1.Items.Add("D134I");
-                    With_1.Items.Add("D135I");
-                    With_1.Items.Add("D143I");
-                    With_1.Items.Add("D145I");
-                    With_1.Items.Add("D152I");
-                    With_1.Items.Add("D155I");
-                    With_1.Items.Add("D156I");
-                    With_1.Items.Add("D162I");
-                    With_1.Items.Add("D165I");
-                    With_1.Items.Add("D172I");
-                    With_1.Items.Add("D174I");
-                    With_1.Items.Add("D205I");
-                    With_1.Items.Add("D212I");
-                    With_1.Items.Add("D217I");
-                    With_1.Items.Add("D223I");
-                    With_1.Items.Add("D225I");
-                    With_1.Items.Add("D226I");
-                    With_1.Items.Add("D243I");
-                    With_1.Items.Add("D244I");
-                    With_1.Items.Add("D245I");
-                    With_1.Items.Add("D246I");
-                    With_1.Items.Add("D251I");
-                    With_1.Items.Add("D252I");
-                    With_1.Items.Add("D254I");
-                    With_1.Items.Add("D255I");
-                    With_1.Items.Add("D261I");
-                    With_1.Items.Add("D263I");
-                    With_1.Items.Add("D265I");
-                    With_1.Items.Add("D266I");
-                    With_1.Items.Add("D271I");
-                    With_1.Items.Add("D274I");
-                    With_1.Items.Add("D305I");
-                    With_1.Items.Add("D306I");
-                    With_1.Items.Add("D311I");
-                    With_1.Items.Add("D315I");
-                    With_1.Items.Add("D325I");
-                    With_1.Items.Add("D331I");
-                    With_1.Items.Add("D332I");
-                    With_1.Items.Add("D343I");
-                    With_1.Items.Add("D345I");
-                    With_1.Items.Add("D346I");
-                    With_1.Items.Add("D351I");
-                    With_1.Items.Add("D356I");
-                    With_1.Items.Add("D364I");
-                    With_1.Items.Add("D365I");
-                    With_1.Items.Add("D371I");
-                    With_1.Items.Add("D411I");
-                    With_1.Items.Add("D412I");
-                    With_1.Items.Add("D413I");
-                    With_1.Items.Add("D423I");
-                    With_1.Items.Add("D425I");
-                    With_1.Items.Add("D431I");
-                    With_1.Items.Add("D432I");
-                    With_1.Items.Add("D445I");
-                    With_1.Items.Add("D446I");
-                    With_1.Items.Add("D452I");
-                    With_1.Items.Add("D454I");
-                    With_1.Items.Add("D455I");
-                    With_1.Items.Add("D462I");
-                    With_1.Items.Add("D464I");
-                    With_1.Items.Add("D465I");
-                    With_1.Items.Add("D466I");
-                    With_1.Items.Add("D503I");
-                    With_1.Items.Add("D506I");
-                    With_1.Items.Add("D516I");
-                    With_1.Items.Add("D523I");
-                    With_1.Items.Add("D526I");
-                    With_1.Items.Add("D532I");
-                    With_1.Items.Add("D534I");
-                    With_1.Items.Add("D546I");
-                    With_1.Items.Add("D565I");
-                    With_1.Items.Add("D606I");
-                    With_1.Items.Add("D612I");
-                    With_1.Items.Add("D624I");
-                    With_1.Items.Add("D627I");
-                    With_1.Items.Add("D631I");
-                    With_1.Items.Add("D632I");
-                    With_1.Items.Add("D645I");
-                    With_1.Items.Add("D654I");
-                    With_1.Items.Add("D662I");
-                    With_1.Items.Add("D664I");
-                    With_1.Items.Add("D703I");
-                    With_1.Items.Add("D712I");
-                    With_1.Items.Add("D723I");
-                    With_1.Items.Add("D731I");
-                    With_1.Items.Add("D732I");
-                    With_1.Items.Add("D734I");
-                    With_1.Items.Add("D743I");
-                    With_1.Items.Add("D754I");
-                    With_1.Items.Add("D765I");
+                        cmbTemp.Items.Add("无");
+                    cmbTemp.Items.Add("67.0");
+                    cmbTemp.Items.Add("69.3");
+                    cmbTemp.Items.Add("71.9");
+                    cmbTemp.Items.Add("74.4");
+                    cmbTemp.Items.Add("77.0");
+                    cmbTemp.Items.Add("79.7");
+                    cmbTemp.Items.Add("82.5");
+                    cmbTemp.Items.Add("85.4");
+                    cmbTemp.Items.Add("88.5");
+                    cmbTemp.Items.Add("91.5");
+                    cmbTemp.Items.Add("94.8");
+                    cmbTemp.Items.Add("97.4");
+                    cmbTemp.Items.Add("100.0");
+                    cmbTemp.Items.Add("103.5");
+                    cmbTemp.Items.Add("107.2");
+                    cmbTemp.Items.Add("110.9");
+                    cmbTemp.Items.Add("114.8");
+                    cmbTemp.Items.Add("118.8");
+                    cmbTemp.Items.Add("123.0");
+                    cmbTemp.Items.Add("127.3");
+                    cmbTemp.Items.Add("131.8");
+                    cmbTemp.Items.Add("136.5");
+                    cmbTemp.Items.Add("141.3");
+                    cmbTemp.Items.Add("146.2");
+                    cmbTemp.Items.Add("151.4");
+                    cmbTemp.Items.Add("156.7");
+                    cmbTemp.Items.Add("159.8");
+                    cmbTemp.Items.Add("162.2");
+                    cmbTemp.Items.Add("165.5");
+                    cmbTemp.Items.Add("167.9");
+                    cmbTemp.Items.Add("171.3");
+                    cmbTemp.Items.Add("173.8");
+                    cmbTemp.Items.Add("177.3");
+                    cmbTemp.Items.Add("179.9");
+                    cmbTemp.Items.Add("183.5");
+                    cmbTemp.Items.Add("186.2");
+                    cmbTemp.Items.Add("189.9");
+                    cmbTemp.Items.Add("192.8");
+                    cmbTemp.Items.Add("196.6");
+                    cmbTemp.Items.Add("199.5");
+                    cmbTemp.Items.Add("203.5");
+                    cmbTemp.Items.Add("206.5");
+                    cmbTemp.Items.Add("210.7");
+                    cmbTemp.Items.Add("218.1");
+                    cmbTemp.Items.Add("225.7");
+                    cmbTemp.Items.Add("229.1");
+                    cmbTemp.Items.Add("233.6");
+                    cmbTemp.Items.Add("241.8");
+                    cmbTemp.Items.Add("250.3");
+                    cmbTemp.Items.Add("254.1");
+                    cmbTemp.Items.Add("D017N");
+                    cmbTemp.Items.Add("D023N");
+                    cmbTemp.Items.Add("D025N");
+                    cmbTemp.Items.Add("D026N");
+                    cmbTemp.Items.Add("D031N");
+                    cmbTemp.Items.Add("D032N");
+                    cmbTemp.Items.Add("D036N");
+                    cmbTemp.Items.Add("D043N");
+                    cmbTemp.Items.Add("D047N");
+                    cmbTemp.Items.Add("D050N");
+                    cmbTemp.Items.Add("D051N");
+                    cmbTemp.Items.Add("D053N");
+                    cmbTemp.Items.Add("D054N");
+                    cmbTemp.Items.Add("D055N");
+                    cmbTemp.Items.Add("D065N");
+                    cmbTemp.Items.Add("D071N");
+                    cmbTemp.Items.Add("D072N");
+                    cmbTemp.Items.Add("D073N");
+                    cmbTemp.Items.Add("D074N");
+                    cmbTemp.Items.Add("D114N");
+                    cmbTemp.Items.Add("D115N");
+                    cmbTemp.Items.Add("D116N");
+                    cmbTemp.Items.Add("D122N");
+                    cmbTemp.Items.Add("D125N");
+                    cmbTemp.Items.Add("D131N");
+                    cmbTemp.Items.Add("D132N");
+                    cmbTemp.Items.Add("D134N");
+                    cmbTemp.Items.Add("D135N");
+                    cmbTemp.Items.Add("D143N");
+                    cmbTemp.Items.Add("D145N");
+                    cmbTemp.Items.Add("D152N");
+                    cmbTemp.Items.Add("D155N");
+                    cmbTemp.Items.Add("D156N");
+                    cmbTemp.Items.Add("D162N");
+                    cmbTemp.Items.Add("D165N");
+                    cmbTemp.Items.Add("D172N");
+                    cmbTemp.Items.Add("D174N");
+                    cmbTemp.Items.Add("D205N");
+                    cmbTemp.Items.Add("D212N");
+                    cmbTemp.Items.Add("D217N");
+                    cmbTemp.Items.Add("D223N");
+                    cmbTemp.Items.Add("D225N");
+                    cmbTemp.Items.Add("D226N");
+                    cmbTemp.Items.Add("D243N");
+                    cmbTemp.Items.Add("D244N");
+                    cmbTemp.Items.Add("D245N");
+                    cmbTemp.Items.Add("D246N");
+                    cmbTemp.Items.Add("D251N");
+                    cmbTemp.Items.Add("D252N");
+                    cmbTemp.Items.Add("D254N");
+                    cmbTemp.Items.Add("D255N");
+                    cmbTemp.Items.Add("D261N");
+                    cmbTemp.Items.Add("D263N");
+                    cmbTemp.Items.Add("D265N");
+                    cmbTemp.Items.Add("D266N");
+                    cmbTemp.Items.Add("D271N");
+                    cmbTemp.Items.Add("D274N");
+                    cmbTemp.Items.Add("D305N");
+                    cmbTemp.Items.Add("D306N");
+                    cmbTemp.Items.Add("D311N");
+                    cmbTemp.Items.Add("D315N");
+                    cmbTemp.Items.Add("D325N");
+                    cmbTemp.Items.Add("D331N");
+                    cmbTemp.Items.Add("D332N");
+                    cmbTemp.Items.Add("D343N");
+                    cmbTemp.Items.Add("D345N");
+                    cmbTemp.Items.Add("D346N");
+                    cmbTemp.Items.Add("D351N");
+                    cmbTemp.Items.Add("D356N");
+                    cmbTemp.Items.Add("D364N");
+                    cmbTemp.Items.Add("D365N");
+                    cmbTemp.Items.Add("D371N");
+                    cmbTemp.Items.Add("D411N");
+                    cmbTemp.Items.Add("D412N");
+                    cmbTemp.Items.Add("D413N");
+                    cmbTemp.Items.Add("D423N");
+                    cmbTemp.Items.Add("D425N");
+                    cmbTemp.Items.Add("D431N");
+                    cmbTemp.Items.Add("D432N");
+                    cmbTemp.Items.Add("D445N");
+                    cmbTemp.Items.Add("D446N");
+                    cmbTemp.Items.Add("D452N");
+                    cmbTemp.Items.Add("D454N");
+                    cmbTemp.Items.Add("D455N");
+                    cmbTemp.Items.Add("D462N");
+                    cmbTemp.Items.Add("D464N");
+                    cmbTemp.Items.Add("D465N");
+                    cmbTemp.Items.Add("D466N");
+                    cmbTemp.Items.Add("D503N");
+                    cmbTemp.Items.Add("D506N");
+                    cmbTemp.Items.Add("D516N");
+                    cmbTemp.Items.Add("D523N");
+                    cmbTemp.Items.Add("D526N");
+                    cmbTemp.Items.Add("D532N");
+                    cmbTemp.Items.Add("D534N");
+                    cmbTemp.Items.Add("D546N");
+                    cmbTemp.Items.Add("D565N");
+                    cmbTemp.Items.Add("D606N");
+                    cmbTemp.Items.Add("D612N");
+                    cmbTemp.Items.Add("D624N");
+                    cmbTemp.Items.Add("D627N");
+                    cmbTemp.Items.Add("D631N");
+                    cmbTemp.Items.Add("D632N");
+                    cmbTemp.Items.Add("D645N");
+                    cmbTemp.Items.Add("D654N");
+                    cmbTemp.Items.Add("D662N");
+                    cmbTemp.Items.Add("D664N");
+                    cmbTemp.Items.Add("D703N");
+                    cmbTemp.Items.Add("D712N");
+                    cmbTemp.Items.Add("D723N");
+                    cmbTemp.Items.Add("D731N");
+                    cmbTemp.Items.Add("D732N");
+                    cmbTemp.Items.Add("D734N");
+                    cmbTemp.Items.Add("D743N");
+                    cmbTemp.Items.Add("D754N");
+                    cmbTemp.Items.Add("D765N");
+                    cmbTemp.Items.Add("D017I");
+                    cmbTemp.Items.Add("D023I");
+                    cmbTemp.Items.Add("D025I");
+                    cmbTemp.Items.Add("D026I");
+                    cmbTemp.Items.Add("D031I");
+                    cmbTemp.Items.Add("D032I");
+                    cmbTemp.Items.Add("D036I");
+                    cmbTemp.Items.Add("D043I");
+                    cmbTemp.Items.Add("D047I");
+                    cmbTemp.Items.Add("D050I");
+                    cmbTemp.Items.Add("D051I");
+                    cmbTemp.Items.Add("D053I");
+                    cmbTemp.Items.Add("D054I");
+                    cmbTemp.Items.Add("D055I");
+                    cmbTemp.Items.Add("D065I");
+                    cmbTemp.Items.Add("D071I");
+                    cmbTemp.Items.Add("D072I");
+                    cmbTemp.Items.Add("D073I");
+                    cmbTemp.Items.Add("D074I");
+                    cmbTemp.Items.Add("D114I");
+                    cmbTemp.Items.Add("D115I");
+                    cmbTemp.Items.Add("D116I");
+                    cmbTemp.Items.Add("D122I");
+                    cmbTemp.Items.Add("D125I");
+                    cmbTemp.Items.Add("D131I");
+                    cmbTemp.Items.Add("D132I");
+                    cmbTemp.Items.Add("D134I");
+                    cmbTemp.Items.Add("D135I");
+                    cmbTemp.Items.Add("D143I");
+                    cmbTemp.Items.Add("D145I");
+                    cmbTemp.Items.Add("D152I");
+                    cmbTemp.Items.Add("D155I");
+                    cmbTemp.Items.Add("D156I");
+                    cmbTemp.Items.Add("D162I");
+                    cmbTemp.Items.Add("D165I");
+                    cmbTemp.Items.Add("D172I");
+                    cmbTemp.Items.Add("D174I");
+                    cmbTemp.Items.Add("D205I");
+                    cmbTemp.Items.Add("D212I");
+                    cmbTemp.Items.Add("D217I");
+                    cmbTemp.Items.Add("D223I");
+                    cmbTemp.Items.Add("D225I");
+                    cmbTemp.Items.Add("D226I");
+                    cmbTemp.Items.Add("D243I");
+                    cmbTemp.Items.Add("D244I");
+                    cmbTemp.Items.Add("D245I");
+                    cmbTemp.Items.Add("D246I");
+                    cmbTemp.Items.Add("D251I");
+                    cmbTemp.Items.Add("D252I");
+                    cmbTemp.Items.Add("D254I");
+                    cmbTemp.Items.Add("D255I");
+                    cmbTemp.Items.Add("D261I");
+                    cmbTemp.Items.Add("D263I");
+                    cmbTemp.Items.Add("D265I");
+                    cmbTemp.Items.Add("D266I");
+                    cmbTemp.Items.Add("D271I");
+                    cmbTemp.Items.Add("D274I");
+                    cmbTemp.Items.Add("D305I");
+                    cmbTemp.Items.Add("D306I");
+                    cmbTemp.Items.Add("D311I");
+                    cmbTemp.Items.Add("D315I");
+                    cmbTemp.Items.Add("D325I");
+                    cmbTemp.Items.Add("D331I");
+                    cmbTemp.Items.Add("D332I");
+                    cmbTemp.Items.Add("D343I");
+                    cmbTemp.Items.Add("D345I");
+                    cmbTemp.Items.Add("D346I");
+                    cmbTemp.Items.Add("D351I");
+                    cmbTemp.Items.Add("D356I");
+                    cmbTemp.Items.Add("D364I");
+                    cmbTemp.Items.Add("D365I");
+                    cmbTemp.Items.Add("D371I");
+                    cmbTemp.Items.Add("D411I");
+                    cmbTemp.Items.Add("D412I");
+                    cmbTemp.Items.Add("D413I");
+                    cmbTemp.Items.Add("D423I");
+                    cmbTemp.Items.Add("D425I");
+                    cmbTemp.Items.Add("D431I");
+                    cmbTemp.Items.Add("D432I");
+                    cmbTemp.Items.Add("D445I");
+                    cmbTemp.Items.Add("D446I");
+                    cmbTemp.Items.Add("D452I");
+                    cmbTemp.Items.Add("D454I");
+                    cmbTemp.Items.Add("D455I");
+                    cmbTemp.Items.Add("D462I");
+                    cmbTemp.Items.Add("D464I");
+                    cmbTemp.Items.Add("D465I");
+                    cmbTemp.Items.Add("D466I");
+                    cmbTemp.Items.Add("D503I");
+                    cmbTemp.Items.Add("D506I");
+                    cmbTemp.Items.Add("D516I");
+                    cmbTemp.Items.Add("D523I");
+                    cmbTemp.Items.Add("D526I");
+                    cmbTemp.Items.Add("D532I");
+                    cmbTemp.Items.Add("D534I");
+                    cmbTemp.Items.Add("D546I");
+                    cmbTemp.Items.Add("D565I");
+                    cmbTemp.Items.Add("D606I");
+                    cmbTemp.Items.Add("D612I");
+                    cmbTemp.Items.Add("D624I");
+                    cmbTemp.Items.Add("D627I");
+                    cmbTemp.Items.Add("D631I");
+                    cmbTemp.Items.Add("D632I");
+                    cmbTemp.Items.Add("D645I");
+                    cmbTemp.Items.Add("D654I");
+                    cmbTemp.Items.Add("D662I");
+                    cmbTemp.Items.Add("D664I");
+                    cmbTemp.Items.Add("D703I");
+                    cmbTemp.Items.Add("D712I");
+                    cmbTemp.Items.Add("D723I");
+                    cmbTemp.Items.Add("D731I");
+                    cmbTemp.Items.Add("D732I");
+                    cmbTemp.Items.Add("D734I");
+                    cmbTemp.Items.Add("D743I");
+                    cmbTemp.Items.Add("D754I");
+                    cmbTemp.Items.Add("D765I");
                     break;
                 case 5:
                     if (ShareData.English)
                     {
-                        With_1.Items.Add("Low");
-                        With_1.Items.Add("High");
+                        cmbTemp.Items.Add("Low");
+                        cmbTemp.Items.Add("High");
                     }
                     else
                     {
-                        With_1.Items.Add("低");
-                        With_1.Items.Add("高");
+                        cmbTemp.Items.Add("低");
+                        cmbTemp.Items.Add("高");
                     }
                     break;
                 case 6:
                     if (ShareData.English)
                     {
-                        With_1.Items.Add("Narrow");
-                        With_1.Items.Add("Wide");
+                        cmbTemp.Items.Add("Narrow");
+                        cmbTemp.Items.Add("Wide");
                     }
                     else
                     {
-                        With_1.Items.Add("窄带");
-                        With_1.Items.Add("宽带");
+                        cmbTemp.Items.Add("窄带");
+                        cmbTemp.Items.Add("宽带");
                     }
                     break;
                 case 7:
                     if (ShareData.English)
                     {
-                        With_1.Items.Add("Off");
-                        With_1.Items.Add("Carrier");
-                        With_1.Items.Add("QT/DQT");
+                        cmbTemp.Items.Add("Off");
+                        cmbTemp.Items.Add("Carrier");
+                        cmbTemp.Items.Add("QT/DQT");
                     }
                     else
                     {
-                        With_1.Items.Add("关");
-                        With_1.Items.Add("载波");
-                        With_1.Items.Add("QT/DQT");
+                        cmbTemp.Items.Add("关");
+                        cmbTemp.Items.Add("载波");
+                        cmbTemp.Items.Add("QT/DQT");
                     }
                     break;
                 // Items "1".."8" sit at indexes 0..7, so the new-channel default SelectedIndex 6
@@ -479,49 +479,49 @@ namespace BRASAVIK
                     i = 1;
                     for (; i <= 8; i++)
                     {
-                        With_1.Items.Add(i.ToString());
+                        cmbTemp.Items.Add(i.ToString());
                     }
                     break;
                 case 9:
                     if (ShareData.English)
                     {
-                        With_1.Items.Add("Off");
-                        With_1.Items.Add("BOT");
-                        With_1.Items.Add("EOT");
-                        With_1.Items.Add("Both");
+                        cmbTemp.Items.Add("Off");
+                        cmbTemp.Items.Add("BOT");
+                        cmbTemp.Items.Add("EOT");
+                        cmbTemp.Items.Add("Both");
                     }
                     else
                     {
-                        With_1.Items.Add("关");
-                        With_1.Items.Add("发射开始");
-                        With_1.Items.Add("发射结束");
-                        With_1.Items.Add("两者");
+                        cmbTemp.Items.Add("关");
+                        cmbTemp.Items.Add("发射开始");
+                        cmbTemp.Items.Add("发射结束");
+                        cmbTemp.Items.Add("两者");
                     }
                     break;
                 case 10:
                     if (ShareData.English)
                     {
-                        With_1.Items.Add("Off");
-                        With_1.Items.Add("On");
+                        cmbTemp.Items.Add("Off");
+                        cmbTemp.Items.Add("On");
                     }
                     else
                     {
-                        With_1.Items.Add("关");
-                        With_1.Items.Add("开");
+                        cmbTemp.Items.Add("关");
+                        cmbTemp.Items.Add("开");
                     }
                     break;
                 case 11:
                     if (ShareData.English)
                     {
-                        With_1.Items.Add("Off");
-                        With_1.Items.Add("Compand");
-                        With_1.Items.Add("Scramble");
+                        cmbTemp.Items.Add("Off");
+                        cmbTemp.Items.Add("Compand");
+                        cmbTemp.Items.Add("Scramble");
                     }
                     else
                     {
-                        With_1.Items.Add("关");
-                        With_1.Items.Add("压扩");
-                        With_1.Items.Add("扰频");
+                        cmbTemp.Items.Add("关");
+                        cmbTemp.Items.Add("压扩");
+                        cmbTemp.Items.Add("扰频");
                     }
                     break;
             }
