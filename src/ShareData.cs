@@ -430,8 +430,8 @@ namespace BRASAVIK
                     // as "88.5".
                     sb.Append((char)(DataList[(UInt16)(address + 1)] / 16 + '0'));
                     sb.Append((char)(DataList[(UInt16)(address + 1)] % 16 + '0'));
-                    sb.Append((char)(DataList[(UInt16)(address)] / 16 + '0'));
-                    sb.Append((char)(DataList[(UInt16)(address)] % 16 + '0'));
+                    sb.Append((char)(DataList[address] / 16 + '0'));
+                    sb.Append((char)(DataList[address] % 16 + '0'));
                     frequecy = int.Parse(sb.ToString());
                     sb.Remove(0, sb.Length);
 
@@ -457,8 +457,8 @@ namespace BRASAVIK
                     // High 0x80 and low 0x23 give "D023N".
                     sb.Append('D');
                     sb.Append((char)(DataList[(UInt16)(address + 1)] % 16 + '0'));
-                    sb.Append((char)(DataList[(UInt16)(address)] / 16 + '0'));
-                    sb.Append((char)(DataList[(UInt16)(address)] % 16 + '0'));
+                    sb.Append((char)(DataList[address] / 16 + '0'));
+                    sb.Append((char)(DataList[address] % 16 + '0'));
                     sb.Append('N');
                     str = sb.ToString();
                 }
@@ -466,8 +466,8 @@ namespace BRASAVIK
                 {
                     sb.Append('D');
                     sb.Append((char)(DataList[(UInt16)(address + 1)] % 16 + '0'));
-                    sb.Append((char)(DataList[(UInt16)(address)] / 16 + '0'));
-                    sb.Append((char)(DataList[(UInt16)(address)] % 16 + '0'));
+                    sb.Append((char)(DataList[address] / 16 + '0'));
+                    sb.Append((char)(DataList[address] % 16 + '0'));
                     sb.Append('I');
                     str = sb.ToString();
                 }
@@ -494,7 +494,7 @@ namespace BRASAVIK
             if (value == "None" || value == "无")
             {
                 DataList[(UInt16)(address + 1)] = 0xFF;
-                DataList[(UInt16)(address)] = 0xFF;
+                DataList[address] = 0xFF;
             }
             else
             {
@@ -503,7 +503,7 @@ namespace BRASAVIK
                     // The last character picks the type bits: "N" sets 0x80 and anything else sets
                     // 0xC0. "D023N" stores high 0x80 and low 0x23.
                     DataList[(UInt16)(address + 1)] = (byte)(((value.Substring(value.Length - 1, 1) == "N") ? 8 : 12) * 16 + int.Parse(value.Substring(1, 1)));
-                    DataList[(UInt16)(address)] = (byte)(int.Parse(value.Substring(2, 1)) * 16 + int.Parse(value.Substring(3, 1)));
+                    DataList[address] = (byte)(int.Parse(value.Substring(2, 1)) * 16 + int.Parse(value.Substring(3, 1)));
                 }
                 else
                 {
@@ -515,7 +515,7 @@ namespace BRASAVIK
                         value = "0" + value;
                     }
                     DataList[(UInt16)(address + 1)] = (byte)(int.Parse(value.Substring(0, 1)) * 16 + int.Parse(value.Substring(1, 1)));
-                    DataList[(UInt16)(address)] = (byte)(int.Parse(value.Substring(2, 1)) * 16 + int.Parse(value.Substring(4, 1)));
+                    DataList[address] = (byte)(int.Parse(value.Substring(2, 1)) * 16 + int.Parse(value.Substring(4, 1)));
                 }
             }
         }
@@ -523,7 +523,7 @@ namespace BRASAVIK
         public static string GetPower(UInt16 address)
         {
             string str = "";
-            if ((DataList[(UInt16)(address)] & 0x04) > 0)
+            if ((DataList[address] & 0x04) > 0)
             {
                 if (ShareData.English)
                 {
@@ -552,19 +552,19 @@ namespace BRASAVIK
         {
             // Clears bit 2 first, then sets it only when the text matches the current language's
             // High label. Any other text stores Low.
-            DataList[(UInt16)(address)] = (byte)(DataList[(UInt16)(address)] & 0xFB);
+            DataList[address] = (byte)(DataList[address] & 0xFB);
             if (ShareData.English)
             {
                 if (value == "High")
                 {
-                    DataList[(UInt16)(address)] = (byte)(DataList[(UInt16)(address)] | 0x04);
+                    DataList[address] = (byte)(DataList[address] | 0x04);
                 }
             }
             else
             {
                 if (value == "高")
                 {
-                    DataList[(UInt16)(address)] = (byte)(DataList[(UInt16)(address)] | 0x04);
+                    DataList[address] = (byte)(DataList[address] | 0x04);
                 }
             }
         }
@@ -572,7 +572,7 @@ namespace BRASAVIK
         public static string GetScan(UInt16 address)
         {
             string str = "";
-            if ((DataList[(UInt16)(address)] & 0x40) > 0)
+            if ((DataList[address] & 0x40) > 0)
             {
                 if (ShareData.English)
                 {
@@ -601,19 +601,19 @@ namespace BRASAVIK
         {
             // Clears bit 6, then sets it only for the current language's Add label. Any other text
             // stores Delete.
-            DataList[(UInt16)(address)] = (byte)(DataList[(UInt16)(address)] & 0xBF);
+            DataList[address] = (byte)(DataList[address] & 0xBF);
             if (ShareData.English)
             {
                 if (value == "Add")
                 {
-                    DataList[(UInt16)(address)] = (byte)(DataList[address] | 0x40);
+                    DataList[address] = (byte)(DataList[address] | 0x40);
                 }
             }
             else
             {
                 if (value == "添加")
                 {
-                    DataList[(UInt16)(address)] = (byte)(DataList[address] | 0x40);
+                    DataList[address] = (byte)(DataList[address] | 0x40);
                 }
             }
         }
@@ -621,7 +621,7 @@ namespace BRASAVIK
         public static string GetWN(UInt16 address)
         {
             string str = "";
-            if ((DataList[(UInt16)(address)] & 0x08) > 0)
+            if ((DataList[address] & 0x08) > 0)
             {
                 if (ShareData.English)
                 {
@@ -650,19 +650,19 @@ namespace BRASAVIK
         {
             // Clears bit 3, then sets it only for the current language's Narrow label. Any other
             // text stores Wide.
-            DataList[(UInt16)(address)] = (byte)(DataList[(UInt16)(address)] & 0xF7);
+            DataList[address] = (byte)(DataList[address] & 0xF7);
             if (ShareData.English)
             {
                 if (value == "Narrow")
                 {
-                    DataList[(UInt16)(address)] = (byte)(DataList[(UInt16)(address)] | 0x08);
+                    DataList[address] = (byte)(DataList[address] | 0x08);
                 }
             }
             else
             {
                 if (value == "窄带")
                 {
-                    DataList[(UInt16)(address)] = (byte)(DataList[(UInt16)(address)] | 0x08);
+                    DataList[address] = (byte)(DataList[address] | 0x08);
                 }
             }
         }
@@ -671,7 +671,7 @@ namespace BRASAVIK
         {
             string str = "";
             // Uses bits 0 and 1. Value 3 has no label and returns an empty string.
-            byte bcl = (byte)((DataList[(UInt16)(address)] & 0x3));
+            byte bcl = (byte)((DataList[address] & 0x3));
 
             switch (bcl)
             {
@@ -719,7 +719,7 @@ namespace BRASAVIK
         {
             // Text not in the current language's list stores 0, the Off code. "QT/DQT" is the same
             // in both languages.
-            DataList[(UInt16)(address)] = (byte)(DataList[(UInt16)(address)] & 0xFC);
+            DataList[address] = (byte)(DataList[address] & 0xFC);
             byte temp = 0;
             if (ShareData.English)
             {
@@ -751,14 +751,14 @@ namespace BRASAVIK
                     temp = 0x02;
                 }
             }
-            DataList[(UInt16)(address)] = (byte)(DataList[(UInt16)(address)] | temp);
+            DataList[address] = (byte)(DataList[address] | temp);
         }
 
         public static string GetPTTID(UInt16 address)
         {
             string str = "";
             // Bits 4 and 5 are shifted down to give a code from 0 to 3.
-            byte ptt = (byte)((DataList[(UInt16)(address)] & 0x30));
+            byte ptt = (byte)((DataList[address] & 0x30));
             ptt >>= 4;
             switch (ptt)
             {
@@ -816,7 +816,7 @@ namespace BRASAVIK
 
         public static void SetPTTID(UInt16 address, string value)
         {
-            DataList[(UInt16)(address)] = (byte)(DataList[(UInt16)(address)] & 0xCF);
+            DataList[address] = (byte)(DataList[address] & 0xCF);
             byte temp = 0;
             if (ShareData.English)
             {
@@ -859,14 +859,14 @@ namespace BRASAVIK
             // Moves the 0 to 3 code into bits 4 and 5 to match the 0xCF mask above. Unmatched text
             // stores Off.
             temp <<= 4;
-            DataList[(UInt16)(address)] = (byte)(DataList[(UInt16)(address)] | temp);
+            DataList[address] = (byte)(DataList[address] | temp);
         }
 
         public static string GetOption(UInt16 address)
         {
             string str = "";
             // Uses bits 0 and 1, laid out as in GetBCL. Value 3 returns an empty string.
-            byte option = (byte)((DataList[(UInt16)(address)] & 0x3));
+            byte option = (byte)((DataList[address] & 0x3));
             switch (option)
             {
                 case 0:
@@ -912,7 +912,7 @@ namespace BRASAVIK
         public static void SetOption(UInt16 address, string value)
         {
             // Text not in the current language's list stores 0, the Off code.
-            DataList[(UInt16)(address)] = (byte)(DataList[(UInt16)(address)] & 0xFC);
+            DataList[address] = (byte)(DataList[address] & 0xFC);
             byte temp = 0;
             if (ShareData.English)
             {
@@ -944,13 +944,13 @@ namespace BRASAVIK
                     temp = 0x02;
                 }
             }
-            DataList[(UInt16)(address)] = (byte)(DataList[(UInt16)(address)] | temp);
+            DataList[address] = (byte)(DataList[address] | temp);
         }
 
         public static string GetVOX(UInt16 address)
         {
             string str = "";
-            if ((DataList[(UInt16)(address)] & 0x04) > 0)
+            if ((DataList[address] & 0x04) > 0)
             {
                 if (ShareData.English)
                 {
@@ -978,19 +978,19 @@ namespace BRASAVIK
         public static void SetVOX(UInt16 address, string value)
         {
             // Uses bit 2, as SetPower does, and sets it only for the current language's On label.
-            DataList[(UInt16)(address)] = (byte)(DataList[(UInt16)(address)] & 0xFB);
+            DataList[address] = (byte)(DataList[address] & 0xFB);
             if (ShareData.English)
             {
                 if (value == "On")
                 {
-                    DataList[(UInt16)(address)] = (byte)(DataList[(UInt16)(address)] | 0x04);
+                    DataList[address] = (byte)(DataList[address] | 0x04);
                 }
             }
             else
             {
                 if (value == "开")
                 {
-                    DataList[(UInt16)(address)] = (byte)(DataList[(UInt16)(address)] | 0x04);
+                    DataList[address] = (byte)(DataList[address] | 0x04);
                 }
             }
         }
@@ -998,7 +998,7 @@ namespace BRASAVIK
         public static string GetScrambler(UInt16 address)
         {
             // Bits 0 to 2 hold 0 to 7, shown as 1 to 8.
-            int temp = DataList[(UInt16)(address)] & 0x07;
+            int temp = DataList[address] & 0x07;
             return string.Format("{0}", temp + 1);
         }
 
@@ -1008,11 +1008,11 @@ namespace BRASAVIK
             {
                 return;
             }
-            DataList[(UInt16)(address)] = (byte)(DataList[(UInt16)(address)] & 0xF8);
+            DataList[address] = (byte)(DataList[address] & 0xF8);
             // Expects "1" to "8", stored as 0 to 7 in bits 0 to 2. Empty text leaves the byte
             // unchanged.
             byte temp = (byte)(byte.Parse(value) - 1);
-            DataList[(UInt16)(address)] = (byte)(DataList[(UInt16)(address)] | temp);
+            DataList[address] = (byte)(DataList[address] | temp);
         }
 
         /* Only Support number */
@@ -1160,7 +1160,7 @@ namespace BRASAVIK
         /// </summary>
         public static void SetBand(UInt16 address, int low, int high)
         {
-            DataList[(UInt16)(address)] = (byte)(low / 10 % 10 + (low / 100) * 16);
+            DataList[address] = (byte)(low / 10 % 10 + (low / 100) * 16);
             DataList[(UInt16)(address + 1)] = (byte)((low % 10) * 16);
             DataList[(UInt16)(address + 2)] = (byte)((high / 100) * 16 + high / 10 % 10);
             DataList[(UInt16)(address + 3)] = (byte)((high % 10) * 16);
