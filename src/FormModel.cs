@@ -132,21 +132,21 @@ namespace BRASAVIK
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e)
         {
-            string sTitle = "";
             string sMessage = "";
+            string sTitle = "";
 
             if (ShareData.English)
             {
-                sTitle = "Initialize channel data?";
-                sMessage = "System prompts";
+                sMessage = "Initialize channel data?";
+                sTitle = "System prompts";
             }
             else
             {
-                sTitle = "是否初始化信道数据？";
-                sMessage = "系统提示";
+                sMessage = "是否初始化信道数据？";
+                sTitle = "系统提示";
             }
 
-            DialogResult Result = MessageBox.Show(sTitle, sMessage,
+            DialogResult Result = MessageBox.Show(sMessage, sTitle,
                                 MessageBoxButtons.YesNoCancel,//信息下面按钮      
                                 MessageBoxIcon.Question );
             if (Result == DialogResult.Cancel)
@@ -343,49 +343,49 @@ namespace BRASAVIK
         private void cmbFrequency_SelectedIndexChanged(object sender, EventArgs e)
         {
             int iIndex = cmbFrequency.SelectedIndex;
-            byte byIndex = 0;
+            byte byWorkBand = 0;
 
            switch (iIndex)
             {
                 case 1:
                     {
-                        byIndex = 0x37;
+                        byWorkBand = 0x37;
                     }
                     break;
                 case 0:
                     {
-                        byIndex = 0x48;
+                        byWorkBand = 0x48;
                     }
                     break;
                 case 2:
                     {
-                        byIndex = 0x59;
+                        byWorkBand = 0x59;
                     }
                     break;
                 case 3:
                     {
-                        byIndex = 0x6a;
+                        byWorkBand = 0x6a;
                     }
                     break;
                 case 4:
                     {
-                        byIndex = 0x7b;
+                        byWorkBand = 0x7b;
                     }
                     break;
                 case 5:
                     {
-                        byIndex = 0x8c;
+                        byWorkBand = 0x8c;
                     }
                     break;
                 // Position 6 ("A+B+C") and an empty selection (-1) both store 0xff.
                 default:
                     {
-                        byIndex = 0xff;
+                        byWorkBand = 0xff;
                     }
                     break;
             }
 
-            ShareData.WorkBand = byIndex;
+            ShareData.WorkBand = byWorkBand;
         }
 
 
