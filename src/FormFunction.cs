@@ -727,8 +727,8 @@ namespace BRASAVIK
          cmbLamp.SelectedIndex = ((Counter >= cmbLamp.Items.Count) ? 0 : Counter);
          Counter = ((ShareData.DataList[0x831] / 8) & 0x01);
          cmbChannelDis.SelectedIndex = Counter;
-         chkWorking.Checked = ((((ShareData.DataList[0x832] & 1) > 0) ? 1 : 0) != 0);
-         chkManual.Checked = ((((ShareData.DataList[0x831] & 16) / 16) > 0) ? 1 : 0) != 0;
+         chkWorking.Checked = (ShareData.DataList[0x832] & 1) > 0;
+         chkManual.Checked = ((ShareData.DataList[0x831] & 16) / 16) > 0;
          // A mode of 3 fails the range test and is forced to 0. A mode of 0 is already 0, so the
          // zero test changes nothing.
          Counter = ((ShareData.DataList[0x833] / 64) & 0x03);
