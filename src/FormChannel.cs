@@ -892,7 +892,6 @@ namespace BRASAVIK {
 
         private void dataGridView_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e) {
             if (e.Control is DataGridViewTextBoxEditingControl) {
-                DataGridView dgv = (DataGridView)sender;
                 DataGridViewTextBoxEditingControl tb = (DataGridViewTextBoxEditingControl)e.Control;
                 tb.KeyPress -= new KeyPressEventHandler(dataGridViewTextBox_KeyPress);
                 if (columnIndex == 1 || columnIndex == 2) {

@@ -589,7 +589,7 @@ namespace BRASAVIK
             strValue = "";
             // An empty Rx box is the single test for "channel unused". Every following block
             // branches on it.
-            if (!string.IsNullOrEmpty(txtRxFreq.Text.ToString()))
+            if (!string.IsNullOrEmpty(txtRxFreq.Text))
             {
                 strValue = ShareData.GetDQT((ushort)(address + 8));
                 cmbDecode.Text = strValue;
@@ -602,7 +602,7 @@ namespace BRASAVIK
             }
 
             strValue = "";
-            if (!string.IsNullOrEmpty(txtRxFreq.Text.ToString()))
+            if (!string.IsNullOrEmpty(txtRxFreq.Text))
             {
                 strValue = ShareData.GetDQT((ushort)(address + 10));
                 cmbEncode.Text = strValue;
@@ -614,7 +614,7 @@ namespace BRASAVIK
                 cmbEncode.Enabled = false;
             }
             strValue = "";
-            if (!string.IsNullOrEmpty(txtRxFreq.Text.ToString()))
+            if (!string.IsNullOrEmpty(txtRxFreq.Text))
             {
                 // Example: index 2 gives 0x8C0 + 14 = 0x8CE, and the slot runs to 0x8D4.
                 strValue = ShareData.GetCHName((ushort)(0x8C0 + currentChannel * 7));

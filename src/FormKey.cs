@@ -295,8 +295,7 @@ namespace BRASAVIK
         {
             // The form is assumed to be an MDI child of FormMain; slot 2 is released in that
             // parent.
-            FormMain formMain = (FormMain)this.MdiParent;
-            formMain.CloseChild(2);  //关闭此窗口
+            ((FormMain)this.MdiParent).CloseChild(2);  //关闭此窗口
         }
 
         private void dgvRadio_CellEndEdit(object sender, DataGridViewCellEventArgs e)
@@ -334,7 +333,6 @@ namespace BRASAVIK
         
         private void dgvRadio_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
-            DataGridView dgv = (DataGridView)sender;
             TextBox tbControl = e.Control as TextBox;
             if (tbControl is DataGridViewTextBoxEditingControl)
             {
