@@ -538,7 +538,6 @@ namespace BRASAVIK
             string strValue = "";
             ushort address = 0;
             double dValue = 0;
-            StringBuilder sb = new StringBuilder();
             // Example: channel index 5 gives 16 + 80 = 96 (0x60), so Rx is 0x60..0x63 and encode
             // is 0x6A..0x6B. Index 127 gives 0x800..0x80F.
             address = (ushort)(16 + currentChannel * 16);

@@ -86,10 +86,10 @@ namespace BRASAVIK
                         // only inside its own section.
                         if (str.Length > 0 && str[0] == '[' && str[str.Length - 1] == ']')
                             return Default;
-                        string strA = strArray[index2].TrimStart().Replace(" ","");
+                        string strNoSpace = strArray[index2].TrimStart().Replace(" ","");
                         // The key must be followed directly by '=' once spaces are removed, so
                         // "Key = 5" matches "KEY=" but "KeyX=5" does not match "Key".
-                        if (strA.Substring(0, Math.Min(KeyName.Length + 1, strA.Length)).ToUpper() == KeyName.ToUpper() + "=")
+                        if (strNoSpace.Substring(0, Math.Min(KeyName.Length + 1, strNoSpace.Length)).ToUpper() == KeyName.ToUpper() + "=")
                             return strArray[index2].Substring(strArray[index2].IndexOf('=') + 1);
                     }
                     return Default;
